@@ -1,0 +1,90 @@
+using System.Collections.Generic;
+
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+using Android.Webkit;
+using Android.Widget;
+using Android.App;
+using Android;
+
+
+namespace duster
+{
+    public class Adapter_Listview_Service_Search : ArrayAdapter
+    {
+        Context c;
+        private List<BO.LT_Service_BO> _lists;
+        private int resource;
+        private LayoutInflater inflater;
+        private string Option;
+
+        public Adapter_Listview_Service_Search(Context context, int resource, List<BO.LT_Service_BO> _lists, string Option)
+            : base(context, resource, _lists)
+        {
+            c = context;
+            this.resource = resource;
+            this._lists = _lists;
+            this.Option = Option;
+        }
+
+        public override long GetItemId(int position)
+        {
+            return position;
+        }
+
+        public override int Count
+        {
+            get
+            {
+                return _lists.Count;
+            }
+        }
+
+        public override View GetView(int position, View _view, ViewGroup parent)
+        {
+            BO.LT_Service_BO bo = _lists[position];
+
+            if (inflater == null)
+            {
+                inflater = (LayoutInflater)c.GetSystemService(Context.LayoutInflaterService);
+            }
+
+            if (_view == null)
+            {
+                _view = inflater.Inflate(resource, parent, false);
+            }
+
+            _view.FindViewById<TextView>(Resource.Id.tv_sea_ref).Text = "Ref. No. : " + bo.rno;
+            _view.FindViewById<TextView>(Resource.Id.tv_sea_start_time).Text = "Request Time : " + bo.r_time;
+            _view.FindViewById<TextView>(Resource.Id.tv_sea_s_status).Text = "Status : " + bo.s_status;
+            _view.FindViewById<TextView>(Resource.Id.tv_sea_req_by).Text = "Request By : " + bo.r_by;
+            _view.FindViewById<TextView>(Resource.Id.tv_sea_req_desig).Text = "Designation : " + bo.r_desig;
+            _view.FindViewById<TextView>(Resource.Id.tv_sea_req_mob).Text = "Contact Number : " + bo.r_mob;
+            _view.FindViewById<TextView>(Resource.Id.tv_sea_req_desc).Text = "Problem : " + bo.r_desc;
+            _view.FindViewById<TextView>(Resource.Id.tv_ses_eng_nm).Text = "Service Engineer : " + bo.s_by;
+            _view.FindViewById<TextView>(Resource.Id.tv_ses_eng_mob).Text = "Engineer Mobile : " + bo.s_mob;
+
+            if (bo.s_status_code != "1")
+            {
+                _view.FindViewById<LinearLayout>(Resource.Id.ll_sea_pro_info).Visibility = ViewStates.Visible;
+                _view.FindViewById<TextView>(Resource.Id.tv_sea_pro_time).Text = "Processing Time : " + bo.s_time;
+                _view.FindViewById<TextView>(Resource.Id.tv_ses_pro_desc).Visibility = ViewStates.Visible;
+                _view.FindViewById<TextView>(Resource.Id.tv_ses_pro_desc).Text = "Processing Remark : " + bo.s_pro_desc;
+            }
+
+            if (bo.s_status_code == "3")
+            {
+                _view.FindViewById<LinearLayout>(Resource.Id.ll_ses_com_info).Visibility = ViewStates.Visible;
+                _view.FindViewById<TextView>(Resource.Id.tv_sea_com_time).Text = "Completed Time : " + bo.s_time;
+                _view.FindViewById<TextView>(Resource.Id.tv_ses_com_desc).Text = "Completed Remark : " + bo.s_com_desc;
+                _view.FindViewById<TextView>(Resource.Id.tv_ses_com_desc).Visibility = ViewStates.Visible;
+            }
+
+            return _view;
+        }
+    }
+}
