@@ -12,7 +12,7 @@ using Java.Lang;
 
 using Plugin.CurrentActivity;
 using Java.Security;
-using BusinessObject;
+using BO;
 using Android.OS;
 using System.Security.Cryptography.X509Certificates;
 

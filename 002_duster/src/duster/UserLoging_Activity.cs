@@ -79,6 +79,7 @@ namespace duster
             btn_Next.Click += Btn_Next_Click;
             btn_eye.Click += Btn_eye_Click;
             imgv_com_info.Click += Imgv_com_info_Click;
+            FindViewById<ImageView>(Resource.Id.imgv_rating).Click += Imgv_rating_Click;
         }
 
         private void Imgv_rating_Click(object sender, EventArgs e)

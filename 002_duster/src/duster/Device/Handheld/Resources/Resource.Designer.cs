@@ -555,6 +555,162 @@ namespace duster
 			// aapt resource value: 0x7f080026
 			public const int tv_warrenty_prd = 2131230758;
 			
+			// aapt resource value: 0x7f08006d
+			public const int btn_Delete = 2131230829;
+			
+			// aapt resource value: 0x7f08006e
+			public const int btn_Msg = 2131230830;
+			
+			// aapt resource value: 0x7f08006f
+			public const int btn_Search = 2131230831;
+			
+			// aapt resource value: 0x7f080070
+			public const int btn_Undo = 2131230832;
+			
+			// aapt resource value: 0x7f080071
+			public const int btn_rep_view = 2131230833;
+			
+			// aapt resource value: 0x7f080072
+			public const int btn_user_login_proceed = 2131230834;
+			
+			// aapt resource value: 0x7f080073
+			public const int cv_all = 2131230835;
+			
+			// aapt resource value: 0x7f080074
+			public const int cv_pro = 2131230836;
+			
+			// aapt resource value: 0x7f080075
+			public const int cv_txt = 2131230837;
+			
+			// aapt resource value: 0x7f080076
+			public const int et_login_username = 2131230838;
+			
+			// aapt resource value: 0x7f080077
+			public const int et_login_userpass = 2131230839;
+			
+			// aapt resource value: 0x7f080078
+			public const int et_pwd_con_password = 2131230840;
+			
+			// aapt resource value: 0x7f080079
+			public const int et_pwd_cur_password = 2131230841;
+			
+			// aapt resource value: 0x7f08007a
+			public const int et_pwd_new_password = 2131230842;
+			
+			// aapt resource value: 0x7f08007b
+			public const int imgv_rating = 2131230843;
+			
+			// aapt resource value: 0x7f08007c
+			public const int ll_sea_com_info = 2131230844;
+			
+			// aapt resource value: 0x7f08007d
+			public const int ll_sea_pro_info = 2131230845;
+			
+			// aapt resource value: 0x7f08007e
+			public const int ll_ses_com_info = 2131230846;
+			
+			// aapt resource value: 0x7f08007f
+			public const int lv_listview_for_service = 2131230847;
+			
+			// aapt resource value: 0x7f080080
+			public const int rl_inventory_rep = 2131230848;
+			
+			// aapt resource value: 0x7f080081
+			public const int spinner_rep_company = 2131230849;
+			
+			// aapt resource value: 0x7f080082
+			public const int spinner_rep_cur_sta = 2131230850;
+			
+			// aapt resource value: 0x7f080083
+			public const int tv_heading = 2131230851;
+			
+			// aapt resource value: 0x7f080084
+			public const int tv_home_header_title = 2131230852;
+			
+			// aapt resource value: 0x7f080085
+			public const int tv_rep_jByDate = 2131230853;
+			
+			// aapt resource value: 0x7f080086
+			public const int tv_rep_sByDate = 2131230854;
+			
+			// aapt resource value: 0x7f080087
+			public const int tv_rep_total_item = 2131230855;
+			
+			// aapt resource value: 0x7f080088
+			public const int tv_sea_com_desc = 2131230856;
+			
+			// aapt resource value: 0x7f080089
+			public const int tv_sea_com_time = 2131230857;
+			
+			// aapt resource value: 0x7f08008a
+			public const int tv_sea_eng_mob = 2131230858;
+			
+			// aapt resource value: 0x7f08008b
+			public const int tv_sea_eng_nm = 2131230859;
+			
+			// aapt resource value: 0x7f08008c
+			public const int tv_sea_inst_dt = 2131230860;
+			
+			// aapt resource value: 0x7f08008d
+			public const int tv_sea_pro_desc = 2131230861;
+			
+			// aapt resource value: 0x7f08008e
+			public const int tv_sea_pro_time = 2131230862;
+			
+			// aapt resource value: 0x7f08008f
+			public const int tv_sea_product_nm = 2131230863;
+			
+			// aapt resource value: 0x7f080090
+			public const int tv_sea_product_si = 2131230864;
+			
+			// aapt resource value: 0x7f080091
+			public const int tv_sea_ref = 2131230865;
+			
+			// aapt resource value: 0x7f080092
+			public const int tv_sea_req_by = 2131230866;
+			
+			// aapt resource value: 0x7f080093
+			public const int tv_sea_req_desc = 2131230867;
+			
+			// aapt resource value: 0x7f080094
+			public const int tv_sea_req_desig = 2131230868;
+			
+			// aapt resource value: 0x7f080095
+			public const int tv_sea_req_mob = 2131230869;
+			
+			// aapt resource value: 0x7f080096
+			public const int tv_sea_s_status = 2131230870;
+			
+			// aapt resource value: 0x7f080097
+			public const int tv_sea_sale_dt = 2131230871;
+			
+			// aapt resource value: 0x7f080098
+			public const int tv_sea_sale_rn = 2131230872;
+			
+			// aapt resource value: 0x7f080099
+			public const int tv_sea_start_time = 2131230873;
+			
+			// aapt resource value: 0x7f08009a
+			public const int tv_sea_warr_dt = 2131230874;
+			
+			// aapt resource value: 0x7f08009b
+			public const int tv_sea_warr_prd = 2131230875;
+			
+			// aapt resource value: 0x7f08009c
+			public const int tv_ses_com_desc = 2131230876;
+			
+			// aapt resource value: 0x7f08009d
+			public const int tv_ses_eng_mob = 2131230877;
+			
+			// aapt resource value: 0x7f08009e
+			public const int tv_ses_eng_nm = 2131230878;
+			
+			// aapt resource value: 0x7f08009f
+			public const int tv_ses_pro_desc = 2131230879;
+			
+			// aapt resource value: 0x7f0800a0
+			public const int txt_Header = 2131230880;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -630,6 +786,57 @@ namespace duster
 			
 			// aapt resource value: 0x7f030014
 			public const int UserLoging_View = 2130903060;
+			
+			// aapt resource value: 0x7f030015
+			public const int About_Message_Layout = 2130903061;
+			
+			// aapt resource value: 0x7f030016
+			public const int Adapter_Listview_Purchased_Product_Detail = 2130903062;
+			
+			// aapt resource value: 0x7f030017
+			public const int Adapter_Listview_Service_All = 2130903063;
+			
+			// aapt resource value: 0x7f030018
+			public const int Adapter_Listview_Service_Search = 2130903064;
+			
+			// aapt resource value: 0x7f030019
+			public const int LT_MainMenu_Layout = 2130903065;
+			
+			// aapt resource value: 0x7f03001a
+			public const int LT_Software_Company_Info_Layout = 2130903066;
+			
+			// aapt resource value: 0x7f03001b
+			public const int Listview_Service_View_Search_item_row = 2130903067;
+			
+			// aapt resource value: 0x7f03001c
+			public const int My_Message_Failure = 2130903068;
+			
+			// aapt resource value: 0x7f03001d
+			public const int My_Message_Information = 2130903069;
+			
+			// aapt resource value: 0x7f03001e
+			public const int My_Message_Succesfull = 2130903070;
+			
+			// aapt resource value: 0x7f03001f
+			public const int SR_Purchased_Product_Layout = 2130903071;
+			
+			// aapt resource value: 0x7f030020
+			public const int SR_Service_All_Layout = 2130903072;
+			
+			// aapt resource value: 0x7f030021
+			public const int SR_Service_Request_Dtl_Layout = 2130903073;
+			
+			// aapt resource value: 0x7f030022
+			public const int SR_Service_Search_Layout = 2130903074;
+			
+			// aapt resource value: 0x7f030023
+			public const int SR_Service_View_Entry_Layout = 2130903075;
+			
+			// aapt resource value: 0x7f030024
+			public const int UserLoging_Layout = 2130903076;
+			
+			// aapt resource value: 0x7f030025
+			public const int User_PasswordChange_Layout = 2130903077;
 			
 			static Layout()
 			{
