@@ -151,7 +151,7 @@ namespace duster
     public static class MyStatic_Class
     {         
         public static Bitmap _user_image { get; set; }
-        public static string _WebService_URL = "https://service.tracker.example/PCL.svc/";
+        public static string _WebService_URL = Environment.GetEnvironmentVariable("DUSTER_WEBSERVICE_URL") ?? "https://service.tracker.example/PCL.svc/";
         public static string _UserImage_URL = "http://images.tracker.example/image/";
         public static string _UserImage_FTP = "ftp://203.0.113.10/";     
         public static bool _IsTrail = true;
