@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -17,6 +18,7 @@ using Android.Runtime;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
+using Activity = Android.App.Activity;
 
 namespace Device
 {
@@ -28,7 +30,7 @@ namespace Device
         static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         static readonly List<Activity> stack = new List<Activity>();
         static Thread ui;
-        static int queued, pending;
+        static int queued, pending, network;
         static long lastChange;
         static Assembly app;
         static Dictionary<string, int> ids, layouts;
@@ -52,6 +54,7 @@ namespace Device
         {
             if (ui == null)
             {
+                DiagnosticListener.AllListeners.Subscribe(new NetworkWatch());
                 ui = new Thread(Loop) { IsBackground = true, Name = "UI" };
                 ui.Start();
             }
@@ -81,6 +84,29 @@ namespace Device
             public override void Post(SendOrPostCallback d, object state) => Enqueue(() => d(state));
             public override void OperationStarted() => Interlocked.Increment(ref pending);
             public override void OperationCompleted() => Interlocked.Decrement(ref pending);
+        }
+
+        // The network: a request the app has on the wire keeps the device busy.
+        class NetworkWatch : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+        {
+            public void OnNext(DiagnosticListener listener)
+            {
+                if (listener.Name == "HttpHandlerDiagnosticListener") listener.Subscribe(this);
+            }
+
+            public void OnNext(KeyValuePair<string, object> e)
+            {
+                if (e.Key == "System.Net.Http.HttpRequestOut.Start") Interlocked.Increment(ref network);
+                if (e.Key == "System.Net.Http.HttpRequestOut.Stop") { Interlocked.Decrement(ref network); Changed(); }
+            }
+
+            public void OnCompleted()
+            {
+            }
+
+            public void OnError(Exception error)
+            {
+            }
         }
 
         static void Loop()
@@ -124,15 +150,16 @@ namespace Device
 
         public static void Changed() => Interlocked.Exchange(ref lastChange, Environment.TickCount64);
 
-        // Idle: nothing queued or awaited on the UI thread, no progress dialog, nothing changed for `quiet` ms.
+        // Idle: nothing queued or awaited on the UI thread, nothing on the network, no progress dialog,
+        // nothing changed for `quiet` ms.
         public static bool WaitIdle(int quiet = 1000, int max = 20000)
         {
-            var clock = System.Diagnostics.Stopwatch.StartNew();
+            var clock = Stopwatch.StartNew();
             while (clock.ElapsedMilliseconds < max)
             {
                 Thread.Sleep(50);
                 bool progress = Stack.Any(a => a.dialogs.ToList().Any(d => d is ProgressDialog));
-                if (queued == 0 && pending == 0 && !progress && Environment.TickCount64 - Interlocked.Read(ref lastChange) >= quiet) return true;
+                if (queued == 0 && pending == 0 && network == 0 && !progress && Environment.TickCount64 - Interlocked.Read(ref lastChange) >= quiet) return true;
             }
             return false;
         }
