@@ -20,6 +20,7 @@ namespace duster.Tests
 
         static AppTest()
         {
+
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -45,7 +46,7 @@ namespace duster.Tests
 
         protected static string Idle()
         {
-            Assert.True(Phone.WaitIdle(300));
+            Assert.True(Phone.WaitIdle(100));
             Assert.Null(Phone.Crash);
             return Phone.Screen();
         }
@@ -65,6 +66,12 @@ namespace duster.Tests
         protected static string Back()
         {
             Phone.Back();
+            return Idle();
+        }
+
+        protected static string Item(string id, int position)
+        {
+            Phone.Item(id, position);
             return Idle();
         }
 

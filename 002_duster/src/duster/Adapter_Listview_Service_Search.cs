@@ -79,7 +79,7 @@ namespace duster
             if (bo.s_status_code == "3")
             {
                 _view.FindViewById<LinearLayout>(Resource.Id.ll_ses_com_info).Visibility = ViewStates.Visible;
-                _view.FindViewById<TextView>(Resource.Id.tv_sea_com_time).Text = "Completed Time : " + bo.s_time;
+                _view.FindViewById<TextView>(Resource.Id.tv_sea_com_time).Text = "Completed Time : " + bo.s_com_time;
                 _view.FindViewById<TextView>(Resource.Id.tv_ses_com_desc).Text = "Completed Remark : " + bo.s_com_desc;
                 _view.FindViewById<TextView>(Resource.Id.tv_ses_com_desc).Visibility = ViewStates.Visible;
             }

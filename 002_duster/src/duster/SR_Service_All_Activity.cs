@@ -50,7 +50,7 @@ namespace duster
 
         private void HandleEvents()
         {
-
+            lv_service.ItemClick += Lv_service_ItemClick;
         }
         private void Initial_View()
         {

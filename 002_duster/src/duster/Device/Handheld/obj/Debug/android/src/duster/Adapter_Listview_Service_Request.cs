@@ -66,8 +66,8 @@ namespace duster
             if (Option == MyEnum.Service.completed.ToString())
             {
                 _view.FindViewById<LinearLayout>(Resource.Id.lout_completd).Visibility = ViewStates.Visible;
-                _view.FindViewById<TextView>(Resource.Id.tv_completed_time).Text = "Completed Time : " + bo.s_time;
-                _view.FindViewById<TextView>(Resource.Id.tv_completed_delay).Text = "Delay : " + bo.s_pro_delay;
+                _view.FindViewById<TextView>(Resource.Id.tv_completed_time).Text = "Completed Time : " + bo.s_com_time;
+                _view.FindViewById<TextView>(Resource.Id.tv_completed_delay).Text = "Delay : " + bo.s_com_delay;
             }
             
             return _view;
