@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using Device;
 using Microsoft.AspNetCore.Builder;
 using PCL.Service;
@@ -20,6 +21,7 @@ namespace duster.Tests
 
         static AppTest()
         {
+            ThreadPool.SetMinThreads(8, 8); // this thread waits on the pool; the app and the service must not wait for it
 
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
