@@ -26,6 +26,7 @@ namespace duster
     public partial class LT_MainMenu_Activity : Activity
     {
         CardView cv_pur_product, cv_ser_history, cv_pending, cv_service_all;
+        CardView cv_service_view;
         protected override void OnCreate(Bundle savedInstanceState)
         {
             ActionBar.Hide();
@@ -45,6 +46,7 @@ namespace duster
             cv_ser_history = FindViewById<CardView>(Resource.Id.cv_ser_history);
             cv_pending = FindViewById<CardView>(Resource.Id.cv_pending);
             cv_service_all = FindViewById<CardView>(Resource.Id.cv_all);
+            cv_service_view = FindViewById<CardView>(Resource.Id.cv_report);
         }
 
         private void HandleEvents()
@@ -53,6 +55,7 @@ namespace duster
             cv_ser_history.Click += cv_ser_history_Click;
             cv_pending.Click += cv_pending_Click;
             cv_service_all.Click += cv_service_all_Click;
+            cv_service_view.Click += cv_service_view_Click;
         }
 
         void Cv_pur_product_Click(object sender, EventArgs e)
@@ -77,6 +80,11 @@ namespace duster
         {
             var myIntent = new Intent(this, typeof(SR_Service_All_Activity));
             myIntent.PutExtra("option", "16");
+            this.StartActivity(myIntent);
+        }
+        void cv_service_view_Click(object sender, EventArgs e)
+        {
+            var myIntent = new Intent(this, typeof(SR_Service_View_Activity));
             this.StartActivity(myIntent);
         }
     }

@@ -3,6 +3,7 @@ using Android.OS;
 using Android.Widget;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Android.Content;
 using Android.Net;
@@ -68,6 +69,14 @@ namespace duster
         {
             btn_view.Click += btn_get_location_OnClick;
             lv_service.ItemClick += Lv_service_ItemClick;
+            tv_fr_date.Click += delegate { Option = 1; Show_DatePicker(tv_fr_date.Text); };
+            tv_to_date.Click += delegate { Option = 2; Show_DatePicker(tv_to_date.Text); };
+        }
+
+        private void Show_DatePicker(string date)
+        {
+            DateTime selectedDate = Convert.ToDateTime(date);
+            new DatePickerDialog(this, this, selectedDate.Year, selectedDate.Month - 1, selectedDate.Day).Show();
         }
 
         private void Initial_View()
@@ -77,10 +86,38 @@ namespace duster
                 MyCommon_BLL _mcommon = new MyCommon_BLL();
                 tv_fr_date.Text = _mcommon.Date_Get_First_Day_Of_Month(Convert.ToDateTime(MyStatic_Class._Login_Date));
                 tv_to_date.Text = MyStatic_Class._Login_Date;
+                Populate_Spinner();
             }
             catch (Exception)
             {
             }
+        }
+
+        private async void Populate_Spinner()
+        {
+            MyStatic_Class._Service_Status_With_All.Clear();
+            MyStatic_Class._Service_Status_With_All.Add(new BO.Master_BO { _Code = "0", _Name = "All" });
+            foreach (MyEnum.Service status in new[] { MyEnum.Service.request, MyEnum.Service.processing, MyEnum.Service.completed, MyEnum.Service.hold })
+            {
+                MyStatic_Class._Service_Status_With_All.Add(new BO.Master_BO { _Code = status.ToString(), _Name = status.ToString() });
+            }
+
+            BO.LT_Service_BO bo = new BO.LT_Service_BO();
+            bo.r_cid = MyStatic_Class._User_ID + "";
+            bo.op = "16";
+            List<BO.LT_Service_BO> _all_service = await new LT_WebService_Access().Get_Service_Info(bo) ?? new List<BO.LT_Service_BO>();
+
+            MyStatic_Class._Service_Officer_All.Clear();
+            MyStatic_Class._Service_Officer_All.Add(new BO.Master_BO { _Code = "0", _Name = "All" });
+            foreach (string s_by in _all_service.Select(x => x.s_by).Where(x => x != "").Distinct())
+            {
+                MyStatic_Class._Service_Officer_All.Add(new BO.Master_BO { _Code = s_by, _Name = s_by });
+            }
+
+            list_service_status = MyStatic_Class._Service_Status_With_All;
+            list_officer = MyStatic_Class._Service_Officer_All;
+            spinner_service_status.Adapter = new ArrayAdapter(this, Resource.Layout.Spinner_Common_View, list_service_status.Select(x => x._Name).ToList());
+            spinner_officer.Adapter = new ArrayAdapter(this, Resource.Layout.Spinner_Common_View, list_officer.Select(x => x._Name).ToList());
         }
         
         public void OnDateSet(DatePicker view, int year, int monthOfYear, int dayOfMonth)
@@ -134,6 +171,7 @@ namespace duster
                 bo.s_status = list_service_status[spinner_service_status.SelectedItemPosition]._Code;
                 bo.s_by = list_officer[spinner_officer.SelectedItemPosition]._Code;
                 bo.op = "7";
+                _service_list = await new LT_WebService_Access().Get_Service_Info(bo);
                 
                 if (_service_list != null)
                 {

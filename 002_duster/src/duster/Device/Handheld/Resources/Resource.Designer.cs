@@ -711,6 +711,9 @@ namespace duster
 			// aapt resource value: 0x7f0800a0
 			public const int txt_Header = 2131230880;
 			
+			// aapt resource value: 0x7f0800a1
+			public const int cv_report = 2131230881;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
