@@ -107,5 +107,15 @@ namespace duster.Tests
             Assert.Contains("Processing Time : 2026-11-03 14:00 | Processing Remark : Motor brush replaced. | Completed Time : 2026-11-04 11:30 | Completed Remark : Tested and handed over.\n", all);
             Assert.Contains("tv_ref_no: Ref. No : 5001", Item("lv_service", 0));
         }
+
+        [Fact]
+        public void Lists_say_none_found_when_the_service_is_down()
+        {
+            Menu("1001", "karim123");
+            service.StopAsync().Wait();
+            Assert.Contains("tv_info: No product found.", Tap("cv_pro"));
+            Back();
+            Assert.Contains("tv_total_items: No Service found.", Tap("cv_pending"));
+        }
     }
 }
