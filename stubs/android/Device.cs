@@ -237,23 +237,29 @@ namespace Device
             return view;
         }
 
-        // The finger.
-        public static void Tap(string id) => Run(() => { View view = Find<View>(id); if (view.Enabled) view.PerformClick(); });
+        // The finger: each touch comes back from whatever other app the last one opened.
+        static void Touch(Action action)
+        {
+            lock (Opened) Opened.Clear();
+            Run(action);
+        }
 
-        public static void Type(string id, string text) => Run(() => Find<EditText>(id).Text = text);
+        public static void Tap(string id) => Touch(() => { View view = Find<View>(id); if (view.Enabled) view.PerformClick(); });
 
-        public static void Item(string id, int position) => Run(() => Find<AdapterView>(id).PerformItemClick(Row(Find<AdapterView>(id), position)));
+        public static void Type(string id, string text) => Touch(() => Find<EditText>(id).Text = text);
 
-        public static void Pick(string id, int position) => Run(() => Find<Spinner>(id).SelectedItemPosition = Row(Find<Spinner>(id), position));
+        public static void Item(string id, int position) => Touch(() => Find<AdapterView>(id).PerformItemClick(Row(Find<AdapterView>(id), position)));
 
-        public static void Date(DateTime date) => Run(() =>
+        public static void Pick(string id, int position) => Touch(() => Find<Spinner>(id).SelectedItemPosition = Row(Find<Spinner>(id), position));
+
+        public static void Date(DateTime date) => Touch(() =>
         {
             DatePickerDialog picker = Front?.dialogs.OfType<DatePickerDialog>().LastOrDefault() ?? throw new ArgumentException("no date picker is open");
             picker.Hide();
             picker.listener.OnDateSet(new DatePicker(), date.Year, date.Month - 1, date.Day);
         });
 
-        public static void Back() => Run(() =>
+        public static void Back() => Touch(() =>
         {
             Activity front = Front;
             if (front == null) return;
