@@ -248,9 +248,9 @@ namespace Device
 
         public static void Type(string id, string text) => Touch(() => Find<EditText>(id).Text = text);
 
-        public static void Item(string id, int position) => Touch(() => Find<AdapterView>(id).PerformItemClick(Row(Find<AdapterView>(id), position)));
+        public static void Item(string id, int position) => Touch(() => { AdapterView list = Find<AdapterView>(id); list.PerformItemClick(Row(list, position)); });
 
-        public static void Pick(string id, int position) => Touch(() => Find<Spinner>(id).SelectedItemPosition = Row(Find<Spinner>(id), position));
+        public static void Pick(string id, int position) => Touch(() => { Spinner spinner = Find<Spinner>(id); spinner.SelectedItemPosition = Row(spinner, position); });
 
         public static void Date(DateTime date) => Touch(() =>
         {
