@@ -84,6 +84,12 @@ namespace duster.Tests
             return Tap("btn_user_login_proceed");
         }
 
+        protected static string Menu(string user, string password)
+        {
+            Launch();
+            return LogIn(user, password);
+        }
+
         protected static string Front => Phone.Front?.GetType().Name;
     }
 }

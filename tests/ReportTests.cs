@@ -8,8 +8,7 @@ namespace duster.Tests
     {
         static string Report()
         {
-            Launch();
-            LogIn("1001", "karim123");
+            Menu("1001", "karim123");
             string screen = Tap("cv_report");
             Tap("tv_rep_jByDate");
             Phone.Date(new DateTime(2026, 10, 1));

@@ -4,12 +4,6 @@ namespace duster.Tests
 {
     public class ServiceRequestTests : AppTest
     {
-        static string Menu(string user, string password)
-        {
-            Launch();
-            return LogIn(user, password);
-        }
-
         static string Send(string answer)
         {
             Tap("btn_send");
