@@ -332,6 +332,6 @@ namespace Device
             string.Join(" | ", Visible(row).OfType<TextView>().Select(Shown).Where(t => t != ""));
 
         static string Shown(TextView view) =>
-            view is EditText edit && (edit.InputType & (InputTypes)0xff0) == InputTypes.TextVariationPassword ? new string('*', edit.Text.Length) : view.Text;
+            view is EditText edit && (edit.InputType & (InputTypes)0xfff) == (InputTypes.ClassText | InputTypes.TextVariationPassword) ? new string('*', edit.Text.Length) : view.Text;
     }
 }
