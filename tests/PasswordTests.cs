@@ -6,16 +6,17 @@ namespace duster.Tests
     public class PasswordTests : AppTest
     {
         [Fact]
-        public void Login_answers_a_wrong_password_with_the_service_message_and_opens_the_menu_on_the_right_one()
+        public void Login_answers_a_wrong_password_with_the_service_message_and_opens_the_menu_on_the_right_one_saving_no_password()
         {
             Launch();
             Assert.Contains("tv_message: Invalid user name or password.", LogIn("1001", "wrong"));
             Back();
             Assert.Contains("cv_txt: Karim Traders", LogIn("1001", "karim123"));
             Assert.Equal("LT_MainMenu_Activity", Front);
+            Assert.Equal("", new DataBase().LT_User_Access_BO_Select()[0]._pwd);
             string next = Launch();
             Assert.Contains("et_login_username: 1001\n", next);
-            Assert.Contains("et_login_userpass: ********\n", next);
+            Assert.Contains("et_login_userpass: \n", next);
         }
 
         [Fact]
@@ -52,7 +53,7 @@ namespace duster.Tests
         }
 
         [Fact]
-        public void Password_change_takes_the_new_password_for_login_and_the_saved_login()
+        public void Password_change_takes_the_new_password_for_login_and_keeps_it_out_of_the_saved_login()
         {
             Launch();
             LogIn("1001", "karim123");
@@ -65,7 +66,8 @@ namespace duster.Tests
             Tap("btn_pwd_change");
             Assert.Equal("UserLoging_Activity", Front);
             Assert.Contains("tv_message: Password Changed Successfully.", Phone.Screen(Phone.Stack[1]));
-            Assert.Contains("et_login_userpass: newpass1\n", Tap("btn_eye"));
+            Assert.Contains("et_login_userpass: \n", Phone.Screen());
+            Assert.Equal("", new DataBase().LT_User_Access_BO_Select()[0]._pwd);
             Assert.Contains("tv_message: Invalid user name or password.", LogIn("1001", "karim123"));
             Back();
             Assert.Contains("cv_txt: Karim Traders", LogIn("1001", "newpass1"));

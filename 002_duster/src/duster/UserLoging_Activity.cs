@@ -187,6 +187,7 @@ namespace duster
 
                             List<BO.LT_User_Access_BO> _luser = new List<BO.LT_User_Access_BO>();
                             _luser = db.LT_User_Access_BO_Select();
+                            _uabo._pwd = "";
                             if (_luser.Count == 0)
                             {
                                 db.LT_User_Access_BO_Insert(_uabo);

@@ -135,6 +135,7 @@ namespace duster
 
                             MyStatic_Class._User_ID = _uabo._uid;
                             MyStatic_Class._User_Name = _uabo._name;
+                            _uabo._pwd = "";
                             new DataBase().LT_User_Access_BO_Update(_uabo);
 
                             try
