@@ -61,6 +61,7 @@ namespace duster.Tests
             string request = Item("lv_service", 1);
             Assert.Contains("btn_send: Send", request);
             Assert.Contains("btn_Delete: Delete", request);
+            Assert.Contains("tv_install_date: Install Date : 05/03/2025\n", request);
             Type("et_problem_desc", "Cord and plug damaged.");
             Assert.Contains("tv_message: Successfully Done.", Send("btn_yes"));
             Back(); Back(); Back();
@@ -98,6 +99,7 @@ namespace duster.Tests
             Back(); Back();
             string all = Tap("cv_all");
             Assert.Contains("tv_total_items: Total Service(s) : 4", all);
+            Assert.Contains("lv_service[0]: Ref. No. : 5001 | Sales Ref. No. : S-101 | Sales Date : 2025-03-02 | Install Date : 05/03/2025 |", all);
             Assert.Contains("Processing Time : 2026-11-03 14:00 | Processing Remark : Motor brush replaced. | Completed Time : 2026-11-04 11:30 | Completed Remark : Tested and handed over.\n", all);
             Assert.Contains("tv_ref_no: Ref. No : 5001", Item("lv_service", 0));
         }

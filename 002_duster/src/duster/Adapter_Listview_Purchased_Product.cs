@@ -61,12 +61,12 @@ namespace duster
             try
             {
                 _view.FindViewById<TextView>(Resource.Id.tv_sea_sale_rn).Text = "Sales ID : " + bo.sale_rn;
-                _view.FindViewById<TextView>(Resource.Id.tv_sea_sale_dt).Text = "Sales Date : " + string.Format(bo.sale_dt, @"dd/MM/yyyy");
-                _view.FindViewById<TextView>(Resource.Id.tv_sea_inst_dt).Text = "Install Date : " + string.Format(bo.p_in_dt, @"dd/MM/yyyy");
+                _view.FindViewById<TextView>(Resource.Id.tv_sea_sale_dt).Text = "Sales Date : " + new MyCommon_BLL().Convert_Date_Format(bo.sale_dt, @"dd/MM/yyyy");
+                _view.FindViewById<TextView>(Resource.Id.tv_sea_inst_dt).Text = "Install Date : " + new MyCommon_BLL().Convert_Date_Format(bo.p_in_dt, @"dd/MM/yyyy");
                 _view.FindViewById<TextView>(Resource.Id.tv_sea_product_nm).Text = "Product : " + bo.p_nm;
                 _view.FindViewById<TextView>(Resource.Id.tv_sea_product_si).Text = "Serial No. : " + bo.p_si;
                 _view.FindViewById<TextView>(Resource.Id.tv_sea_warr_prd).Text = "Warrenty Period (month): " + bo.p_wr_prd;
-                _view.FindViewById<TextView>(Resource.Id.tv_sea_warr_dt).Text = "Warrenty Last Date : " + string.Format(bo.p_wr_dt, @"dd/MM/yyyy");
+                _view.FindViewById<TextView>(Resource.Id.tv_sea_warr_dt).Text = "Warrenty Last Date : " + new MyCommon_BLL().Convert_Date_Format(bo.p_wr_dt, @"dd/MM/yyyy");
             }
             catch
             {

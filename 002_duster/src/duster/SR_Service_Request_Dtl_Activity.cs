@@ -229,14 +229,15 @@ namespace duster
         }
         private void Initial_View()
         {
+            MyCommon_BLL _mcommon = new MyCommon_BLL();
             tv_ref_no.Text = "Ref. No : " + _sr_bo.rno;
             tv_sale_refid.Text = "Sales Ref. No. : " + _sr_bo.sale_rn;
-            tv_sale_date.Text = "Sales Date : " + string.Format(_sr_bo.sale_dt, "yyyy-MM-dd");
-            tv_install_date.Text = "Install Date : " + string.Format(_sr_bo.p_in_dt, "dd/MM/yyyy");
+            tv_sale_date.Text = "Sales Date : " + _mcommon.Convert_Date_Format(_sr_bo.sale_dt, "yyyy-MM-dd");
+            tv_install_date.Text = "Install Date : " + _mcommon.Convert_Date_Format(_sr_bo.p_in_dt, "dd/MM/yyyy");
             tv_product_name.Text = "Product Name : " + _sr_bo.p_nm;
             tv_prd_sn.Text = "Product Serial No. : " + _sr_bo.p_si;
             tv_warrenty_prd.Text = "Warrenty Period (month) : " + _sr_bo.p_wr_prd;
-            tv_warrenty_last_date.Text = "Warrenty Last Date : " + string.Format(_sr_bo.p_wr_dt, "dd/MM/yyyy");
+            tv_warrenty_last_date.Text = "Warrenty Last Date : " + _mcommon.Convert_Date_Format(_sr_bo.p_wr_dt, "dd/MM/yyyy");
 
             et_problem_desc.Text = _sr_bo.r_desc;
             et_contact_person.Text = _sr_bo.r_by;
@@ -246,7 +247,7 @@ namespace duster
 
             tv_service_engineer.Text = "Service Engineer : " + _sr_bo.s_by;
             tv_eng_contact_no.Text = "Contact No. : " + _sr_bo.s_mob;
-            tv_processing_time.Text = "Processing Time : " + string.Format(_sr_bo.s_time, "dd/MM/yyyy");
+            tv_processing_time.Text = "Processing Time : " + _mcommon.Convert_Date_Format(_sr_bo.s_time, "dd/MM/yyyy");
             tv_processing_rem.Text = "Processing Remark : " + _sr_bo.rem;
 
             tv_completed_time.Text = "Completed Time : " + _sr_bo.s_com_time;

@@ -28,6 +28,12 @@ namespace duster
             return prodialog;
         }
 
+        public string Convert_Date_Format(string date, string format)
+        {
+            DateTime result;
+            return DateTime.TryParse(date, out result) ? result.ToString(format) : date;
+        }
+
         public string Date_Get_First_Day_Of_Month(DateTime date)
         {
             return new DateTime(date.Year, date.Month, 1).ToString(MyStatic_Class._Date_Format);
