@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using Android.Views;
+using Android.Widget;
+using Device;
 using Xunit;
 
 namespace duster.Tests
@@ -102,6 +106,24 @@ namespace duster.Tests
             Assert.Contains("lv_service[0]: Ref. No. : 5001 | Sales Ref. No. : S-101 | Sales Date : 2025-03-02 | Install Date : 05/03/2025 |", all);
             Assert.Contains("Processing Time : 2026-11-03 14:00 | Processing Remark : Motor brush replaced. | Completed Time : 2026-11-04 11:30 | Completed Remark : Tested and handed over.\n", all);
             Assert.Contains("tv_ref_no: Ref. No : 5001", Item("lv_service", 0));
+        }
+
+        [Fact]
+        public void A_row_reused_for_a_new_request_hides_the_processing_and_completion_it_showed()
+        {
+            Launch();
+            var list = new List<BO.LT_Service_BO> { new BO.LT_Service_BO { s_status_code = "3" }, new BO.LT_Service_BO { s_status_code = "1" } };
+            var rows = new (ArrayAdapter adapter, int completion)[]
+            {
+                (new Adapter_Listview_Service_All(Phone.Front, Resource.Layout.Adapter_Listview_Service_All, list, ""), Resource.Id.ll_sea_com_info),
+                (new Adapter_Listview_Service_Search(Phone.Front, Resource.Layout.Adapter_Listview_Service_Search, list, ""), Resource.Id.ll_ses_com_info)
+            };
+            foreach (var (adapter, completion) in rows)
+            {
+                View row = adapter.GetView(1, adapter.GetView(0, null, null), null);
+                Assert.Equal(ViewStates.Gone, row.FindViewById<LinearLayout>(Resource.Id.ll_sea_pro_info).Visibility);
+                Assert.Equal(ViewStates.Gone, row.FindViewById<LinearLayout>(completion).Visibility);
+            }
         }
 
         [Fact]

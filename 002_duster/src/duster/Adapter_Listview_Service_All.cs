@@ -82,6 +82,10 @@ namespace duster
                 _view.FindViewById<TextView>(Resource.Id.tv_sea_pro_desc).Visibility = ViewStates.Visible;
                 _view.FindViewById<TextView>(Resource.Id.tv_sea_pro_desc).Text = "Processing Remark : " + bo.s_pro_desc;
             }
+            else
+            {
+                _view.FindViewById<LinearLayout>(Resource.Id.ll_sea_pro_info).Visibility = ViewStates.Gone;
+            }
 
             if (bo.s_status_code == "3")
             {
@@ -89,6 +93,10 @@ namespace duster
                 _view.FindViewById<TextView>(Resource.Id.tv_sea_com_time).Text = "Completed Time : " + bo.s_com_time;
                 _view.FindViewById<TextView>(Resource.Id.tv_sea_com_desc).Text = "Completed Remark : " + bo.s_com_desc;
                 _view.FindViewById<TextView>(Resource.Id.tv_sea_com_desc).Visibility = ViewStates.Visible;
+            }
+            else
+            {
+                _view.FindViewById<LinearLayout>(Resource.Id.ll_sea_com_info).Visibility = ViewStates.Gone;
             }
 
             return _view;
