@@ -120,12 +120,12 @@ namespace duster
                 _Ok.Click += delegate
                 {
                     _Ok.Enabled = false;
-                    _Show_Report.Hide();
+                    _Show_Report.Dismiss();
                     Set_Service_Ins_Upd_Del(_sr_bo.rno == "" ? "1" : "2");
                 };
                 _Cancel.Click += delegate
                 {
-                    _Show_Report.Hide();
+                    _Show_Report.Dismiss();
                     return;
                 };
             }
@@ -162,13 +162,13 @@ namespace duster
                 _Ok.Click += delegate
                 {
                     _Ok.Enabled = false;
-                    _Show_Report.Hide();
+                    _Show_Report.Dismiss();
 
                     Set_Service_Ins_Upd_Del("3");
                 };
                 _Cancel.Click += delegate
                 {
-                    _Show_Report.Hide();
+                    _Show_Report.Dismiss();
                     return;
                 };
             }
