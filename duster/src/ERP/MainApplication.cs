@@ -21,8 +21,8 @@ namespace ERP
     [Application(Debuggable = false)]
     public class MainApplication : Application, Application.IActivityLifecycleCallbacks
     {
-        public MainApplication(IntPtr handle, Android.Runtime.JniHandleOwnership transer)
-          : base(handle, transer)
+        public MainApplication(IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
+          : base(handle, transfer)
         {
         }
 

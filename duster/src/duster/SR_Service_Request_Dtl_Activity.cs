@@ -22,7 +22,7 @@ namespace duster
         TextView tv_service_engineer, tv_eng_contact_no, tv_processing_time, tv_processing_rem;
         LinearLayout lout_completed;
         TextView tv_completed_time, tv_completed_rem;
-        Button btn_send, btn_delete, btn_undo, btn_edit;
+        Button btn_send, btn_delete, btn_undo, btn_search;
         string option = "0";
         protected override void OnCreate(Bundle bundle)
         {
@@ -72,9 +72,9 @@ namespace duster
             btn_send = FindViewById<Button>(Resource.Id.btn_send);
             btn_delete = FindViewById<Button>(Resource.Id.btn_Delete);
             btn_undo = FindViewById<Button>(Resource.Id.btn_Undo);
-            btn_edit = FindViewById<Button>(Resource.Id.btn_Search);
+            btn_search = FindViewById<Button>(Resource.Id.btn_Search);
 
-            btn_edit.Visibility = ViewStates.Visible;
+            btn_search.Visibility = ViewStates.Visible;
             btn_send.Visibility = ViewStates.Visible;
 
             if (_sr_bo.op == "2")
@@ -88,7 +88,7 @@ namespace duster
                 {
                     btn_delete.Visibility = ViewStates.Gone;
                     btn_send.Visibility = ViewStates.Gone;
-                    btn_edit.Visibility = ViewStates.Visible;
+                    btn_search.Visibility = ViewStates.Visible;
                 }
             }
 
@@ -99,7 +99,7 @@ namespace duster
         {
             btn_send.Click += Btn_send_Click;
             btn_delete.Click += Btn_Delete_Click;
-            btn_edit.Click += Btn_Searh_Click;
+            btn_search.Click += Btn_Search_Click;
         }
 
         private void Btn_send_Click(object sender, EventArgs e)
@@ -107,32 +107,32 @@ namespace duster
             try
             {
                 AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                View _Report_View = LayoutInflater.Inflate(Resource.Layout.About_Message_Layout, null);
-                var _Ok = _Report_View.FindViewById<Button>(Resource.Id.btn_yes);
-                var _Cancel = _Report_View.FindViewById<Button>(Resource.Id.btn_no);
-                var txt_title = _Report_View.FindViewById<TextView>(Resource.Id.txt_Header);
-                var txt_Msg = _Report_View.FindViewById<TextView>(Resource.Id.btn_Msg);
+                View _Message_View = LayoutInflater.Inflate(Resource.Layout.About_Message_Layout, null);
+                var _Ok = _Message_View.FindViewById<Button>(Resource.Id.btn_yes);
+                var _Cancel = _Message_View.FindViewById<Button>(Resource.Id.btn_no);
+                var txt_title = _Message_View.FindViewById<TextView>(Resource.Id.txt_Header);
+                var txt_Msg = _Message_View.FindViewById<TextView>(Resource.Id.btn_Msg);
                 txt_title.Text = "Send Info";
                 txt_Msg.Text = "Do you want to send?";
-                alert.SetView(_Report_View);
-                var _Show_Report = alert.Create();
-                _Show_Report.Show();
+                alert.SetView(_Message_View);
+                var _Message_Dialog = alert.Create();
+                _Message_Dialog.Show();
                 _Ok.Click += delegate
                 {
                     _Ok.Enabled = false;
-                    _Show_Report.Dismiss();
+                    _Message_Dialog.Dismiss();
                     Set_Service_Ins_Upd_Del(_sr_bo.rno == "" ? "1" : "2");
                 };
                 _Cancel.Click += delegate
                 {
-                    _Show_Report.Dismiss();
+                    _Message_Dialog.Dismiss();
                     return;
                 };
             }
             catch (Exception ex) { }
         }
 
-        private void Btn_Searh_Click(object sender, EventArgs e)
+        private void Btn_Search_Click(object sender, EventArgs e)
         {
             try
             {
@@ -148,27 +148,27 @@ namespace duster
             try
             {
                 AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                View _Report_View = LayoutInflater.Inflate(Resource.Layout.About_Message_Layout, null);
-                var _Ok = _Report_View.FindViewById<Button>(Resource.Id.btn_yes);
-                var _Cancel = _Report_View.FindViewById<Button>(Resource.Id.btn_no);
-                var txt_title = _Report_View.FindViewById<TextView>(Resource.Id.txt_Header);
-                var txt_Msg = _Report_View.FindViewById<TextView>(Resource.Id.btn_Msg);
+                View _Message_View = LayoutInflater.Inflate(Resource.Layout.About_Message_Layout, null);
+                var _Ok = _Message_View.FindViewById<Button>(Resource.Id.btn_yes);
+                var _Cancel = _Message_View.FindViewById<Button>(Resource.Id.btn_no);
+                var txt_title = _Message_View.FindViewById<TextView>(Resource.Id.txt_Header);
+                var txt_Msg = _Message_View.FindViewById<TextView>(Resource.Id.btn_Msg);
 
                 txt_title.Text = "Send Info";
                 txt_Msg.Text = "Do you want to delete?";
-                alert.SetView(_Report_View);
-                var _Show_Report = alert.Create();
-                _Show_Report.Show();
+                alert.SetView(_Message_View);
+                var _Message_Dialog = alert.Create();
+                _Message_Dialog.Show();
                 _Ok.Click += delegate
                 {
                     _Ok.Enabled = false;
-                    _Show_Report.Dismiss();
+                    _Message_Dialog.Dismiss();
 
                     Set_Service_Ins_Upd_Del("3");
                 };
                 _Cancel.Click += delegate
                 {
-                    _Show_Report.Dismiss();
+                    _Message_Dialog.Dismiss();
                     return;
                 };
             }

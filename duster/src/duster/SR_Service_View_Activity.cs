@@ -67,7 +67,7 @@ namespace duster
 
         private void HandleEvents()
         {
-            btn_view.Click += btn_get_location_OnClick;
+            btn_view.Click += btn_view_OnClick;
             lv_service.ItemClick += Lv_service_ItemClick;
             tv_fr_date.Click += delegate { Option = 1; Show_DatePicker(tv_fr_date.Text); };
             tv_to_date.Click += delegate { Option = 2; Show_DatePicker(tv_to_date.Text); };
@@ -143,7 +143,7 @@ namespace duster
             }
         }
 
-        private async void btn_get_location_OnClick(object sender, EventArgs eventArgs)
+        private async void btn_view_OnClick(object sender, EventArgs eventArgs)
         {
             await Populate_ListView();
         }
