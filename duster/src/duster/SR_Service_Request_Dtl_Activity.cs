@@ -211,8 +211,7 @@ namespace duster
                     }
                 }
 
-                var _Result = new Result_BO();
-                _Result = await new LT_WebService_Access().Set_SR_Service_Info(_sr_service);
+                var _Result = await new LT_WebService_Access().Set_SR_Service_Info(_sr_service);
                 if (_Result._Result)
                 {
 

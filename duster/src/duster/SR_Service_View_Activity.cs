@@ -150,7 +150,7 @@ namespace duster
 
         private void Lv_service_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
-            BO.LT_Service_BO serviceInfo = _service_list[(int)e.Position];
+            BO.LT_Service_BO serviceInfo = _service_list[e.Position];
             
             serviceInfo.op = MyEnum.Service.completed.ToString();
 

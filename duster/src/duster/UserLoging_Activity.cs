@@ -84,11 +84,9 @@ namespace duster
 
         private void Imgv_rating_Click(object sender, EventArgs e)
         {
-            string apps_link = MyStatic_Class._Apps_Link;
-
             try
             {
-                var uri = Android.Net.Uri.Parse(apps_link);
+                var uri = Android.Net.Uri.Parse(MyStatic_Class._Apps_Link);
                 var intent = new Intent(Intent.ActionView, uri);
                 intent.AddFlags(ActivityFlags.NewTask);
                 StartActivity(intent);
@@ -144,9 +142,7 @@ namespace duster
                 bo._User_Name = MyStatic_Class._Device_Mobile_Number;
                 bo._Password = et_password.Text.Trim();
 
-                bool isOK = _mcommon.isInternetAviable(this);
-
-                if (!isOK)
+                if (!_mcommon.isInternetAviable(this))
                 {
                     new MyMessageForm().Information_Message(this, MyMessage_String.no_internet_conn);
                     return;
@@ -165,9 +161,7 @@ namespace duster
                         _uabo._op = 1;
                         _uabo._uid = et_username.Text.Trim();
                         _uabo._pwd = et_password.Text.Trim();
-                        BO.LT_User_Access_BO ubo = new BO.LT_User_Access_BO();
-
-                        ubo = new LT_WebService_Access().Get_Valid_Customer(_uabo);
+                        BO.LT_User_Access_BO ubo = new LT_WebService_Access().Get_Valid_Customer(_uabo);
 
                         if (ubo._isvalid_user == "0" || ubo._isvalid_user == null)
                         {
@@ -185,8 +179,7 @@ namespace duster
                             MyStatic_Class._User_ID = ubo._uid;
                             MyStatic_Class._User_Name = ubo._name;
 
-                            List<BO.LT_User_Access_BO> _luser = new List<BO.LT_User_Access_BO>();
-                            _luser = db.LT_User_Access_BO_Select();
+                            List<BO.LT_User_Access_BO> _luser = db.LT_User_Access_BO_Select();
                             _uabo._pwd = "";
                             if (_luser.Count == 0)
                             {

@@ -104,8 +104,7 @@ namespace duster
 
                     new Thread(new ThreadStart(async delegate
                     {
-                        BO.LT_User_Access_BO _uabo = new BO.LT_User_Access_BO();
-                        _uabo = new LT_WebService_Access().Get_Valid_Customer(bo);
+                        BO.LT_User_Access_BO _uabo = new LT_WebService_Access().Get_Valid_Customer(bo);
 
                         if (_uabo._isvalid_user == "0" || _uabo._isvalid_user == null)
                         {
@@ -120,8 +119,7 @@ namespace duster
                         else
                         {
                             _uabo._pwd = et_new_password.Text.Trim();
-                            BO.Result_BO res = new BO.Result_BO();
-                            res = new LT_WebService_Access().Set_User_Password(_uabo);
+                            BO.Result_BO res = new LT_WebService_Access().Set_User_Password(_uabo);
 
                             if (!res._Result)
                             {
