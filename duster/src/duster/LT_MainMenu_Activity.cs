@@ -9,7 +9,6 @@ using Android.Widget;
 using Java.Lang;
 using Newtonsoft.Json;
 using BO;
-using val = BO.LT_Service_BO;
 using Android.Provider;
 using Android.Support.V7.Widget;
 using Android.Graphics;
