@@ -47,6 +47,7 @@ namespace duster
         public override View GetView(int position, View _view, ViewGroup parent)
         {
             BO.LT_Service_BO bo = _lists[position];
+            MyCommon_BLL _mcommon = new MyCommon_BLL();
 
             if (inflater == null)
             {
@@ -60,12 +61,12 @@ namespace duster
 
             _view.FindViewById<TextView>(Resource.Id.tv_sea_ref).Text = "Ref. No. : " + bo.rno;
             _view.FindViewById<TextView>(Resource.Id.tv_sea_sale_rn).Text = "Sales Ref. No. : " + bo.sale_rn;
-            _view.FindViewById<TextView>(Resource.Id.tv_sea_sale_dt).Text = "Sales Date : " + new MyCommon_BLL().Convert_Date_Format(bo.sale_dt, @"yyyy-MM-dd");
-            _view.FindViewById<TextView>(Resource.Id.tv_sea_inst_dt).Text = "Install Date : " + new MyCommon_BLL().Convert_Date_Format(bo.p_in_dt, @"dd/MM/yyyy");
+            _view.FindViewById<TextView>(Resource.Id.tv_sea_sale_dt).Text = "Sales Date : " + _mcommon.Convert_Date_Format(bo.sale_dt, @"yyyy-MM-dd");
+            _view.FindViewById<TextView>(Resource.Id.tv_sea_inst_dt).Text = "Install Date : " + _mcommon.Convert_Date_Format(bo.p_in_dt, @"dd/MM/yyyy");
             _view.FindViewById<TextView>(Resource.Id.tv_sea_product_nm).Text = "Product Name : " + bo.p_nm;
             _view.FindViewById<TextView>(Resource.Id.tv_sea_product_si).Text = "Product Serial No. : " + bo.p_si;
             _view.FindViewById<TextView>(Resource.Id.tv_sea_warr_prd).Text = "Warrenty Period (month) : " + bo.p_wr_prd;
-            _view.FindViewById<TextView>(Resource.Id.tv_sea_warr_dt).Text = "Warrenty Last Date : " + new MyCommon_BLL().Convert_Date_Format(bo.p_wr_dt, @"dd/MM/yyyy");
+            _view.FindViewById<TextView>(Resource.Id.tv_sea_warr_dt).Text = "Warrenty Last Date : " + _mcommon.Convert_Date_Format(bo.p_wr_dt, @"dd/MM/yyyy");
             _view.FindViewById<TextView>(Resource.Id.tv_sea_start_time).Text = "Request Time : " + bo.r_time;
             _view.FindViewById<TextView>(Resource.Id.tv_sea_s_status).Text = "Status : " + bo.s_status;
             _view.FindViewById<TextView>(Resource.Id.tv_sea_req_by).Text = "Request By : " + bo.r_by;
